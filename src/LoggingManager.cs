@@ -103,7 +103,7 @@ namespace Welbetor.IA.iPCS.ChronusENG.Client.RS.ExternalTest.Common
                     // 2500 characters that gives 2 chunks and 500 left over, so three entries, the
                     // first two ending in "->". At exactly 2000 characters both entries end in
                     // "->" and nothing follows.
-                    int logStatementCount = (int)Math.Floor(logStatement.Length / (decimal)MAX_LOG_LENGTH);
+                    int logStatementCount = logStatement.Length / MAX_LOG_LENGTH;
                     int remainingLength = logStatement.Length % MAX_LOG_LENGTH;
                     for (int index = 0; index < logStatementCount; index++)
                     {
